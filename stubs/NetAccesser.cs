@@ -9,15 +9,14 @@ namespace Ixtarix.RCP.NET
     public class NetAccesser
     {
         private string facadeURL;
-        private string linkType;
 
         public bool HasError { get; private set; }
         public Exception Error { get; private set; }
 
+        // linkType says how to reach the server; served in process, the call needs none.
         public NetAccesser(string facadeURL, string linkType)
         {
             this.facadeURL = facadeURL;
-            this.linkType = linkType;
         }
 
         public object DoPostBack(string facadeName, string userGuid, string methodName, object parameter)

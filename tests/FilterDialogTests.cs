@@ -142,7 +142,8 @@ namespace ERP.Win.OptComputerLog.Tests
             Assert.Empty(dialog.DropDown("combxUsers"));
             Assert.Empty(dialog.DropDown("combxHostName"));
             Assert.Empty(dialog.DropDown("combxIpAddr"));
-            Assert.Equal(3, dialog.Messages.Count);
+            Confirm(dialog, d => d.Get<ComboBox>("combxUsers").Text = "张三");
+            Assert.Equal(4, dialog.Messages.Count);
             Assert.All(dialog.Messages, m => Assert.Contains("missing.xml", m));
         }
     }
