@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using ERP.Win.OptComputerLog;
 using Ixtarix.Common;
 using Xunit;
 
@@ -61,6 +60,13 @@ namespace ERP.Win.OptComputerLog.Tests
             return dialog.sqlFilter;
         }
 
+        static void ChooseNovember(Dialog dialog)
+        {
+            dialog.Get<RadioButton>("rbtnTimeBetween").Checked = true;
+            dialog.Get<DateTimePicker>("dtpikStartTime").Value = new DateTime(2026, 11, 1);
+            dialog.Get<DateTimePicker>("dtpikEndTime").Value = new DateTime(2026, 11, 30);
+        }
+
         [Fact]
         public void OpeningListsTheStatesWithAllDataShown()
         {
@@ -105,9 +111,7 @@ namespace ERP.Win.OptComputerLog.Tests
                 dialog.Get<ComboBox>("combxHostName").SelectedItem = "STORE-01";
                 dialog.DropDown("combxIpAddr");
                 dialog.Get<ComboBox>("combxIpAddr").SelectedItem = "192.0.2.23";
-                dialog.Get<RadioButton>("rbtnTimeBetween").Checked = true;
-                dialog.Get<DateTimePicker>("dtpikStartTime").Value = new DateTime(2026, 11, 1);
-                dialog.Get<DateTimePicker>("dtpikEndTime").Value = new DateTime(2026, 11, 30);
+                ChooseNovember(dialog);
                 dialog.Press("btnConfirm");
             });
             Assert.Equal(DialogResult.OK, result);
@@ -117,12 +121,7 @@ namespace ERP.Win.OptComputerLog.Tests
             Assert.Equal(" and (Statement=8 or Statement=9)", Confirm(Open(), d => d.Get<ComboBox>("combxOptState").SelectedItem = "登录"));
             Assert.Equal(" and MachineName='O''Brien-PC'", Confirm(Open(), d => d.Get<ComboBox>("combxHostName").Text = "O'Brien-PC"));
             Assert.Equal(" and OptDate>to_date('2026-11-01','YYYY-MM-DD') and OptDate<to_date('2026-11-30','YYYY-MM-DD')",
-                Confirm(Open("oracle"), d =>
-                {
-                    d.Get<RadioButton>("rbtnTimeBetween").Checked = true;
-                    d.Get<DateTimePicker>("dtpikStartTime").Value = new DateTime(2026, 11, 1);
-                    d.Get<DateTimePicker>("dtpikEndTime").Value = new DateTime(2026, 11, 30);
-                }));
+                Confirm(Open("oracle"), ChooseNovember));
             Assert.Equal("", Confirm(Open(), d => { }));
         }
 
