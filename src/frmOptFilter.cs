@@ -140,7 +140,6 @@ namespace ERP.Win.OptComputerLog
 
         void btnConfirm_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
             sqlFilter = string.Empty;
             //过滤条件为 用户名称
             if (combxUsers.Text!="全部用户")//如果不是全部用户 根据用户guid过滤
@@ -215,15 +214,16 @@ namespace ERP.Win.OptComputerLog
             {
                 if(PublicString.OperatorInfo.DBType.ToLower()=="oracle")
                 {
-                    sqlFilter += string.Format(" and OptDate>to_date('{0}','YYYY-MM-DD') and OptDate<to_date('{1}','YYYY-MM-DD')", dtpikStartTime.Text, dtpikEndTime.Text);
+                    sqlFilter += string.Format(" and OptDate>to_date('{0}','YYYY-MM-DD') and OptDate<to_date('{1}','YYYY-MM-DD')", dtpikStartTime.Text, dtpikEndTime.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
                 else
                 {
-                    sqlFilter += " and OptDate>'" + dtpikStartTime.Text + "' and OptDate<'" + dtpikEndTime.Text + "'";
+                    sqlFilter += " and OptDate>'" + dtpikStartTime.Text + "' and OptDate<'" + dtpikEndTime.Value.AddDays(1).ToString("yyyy-MM-dd") + "'";
                 }
                 
             }
 
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
     }

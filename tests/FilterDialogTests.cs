@@ -116,11 +116,11 @@ namespace ERP.Win.OptComputerLog.Tests
             });
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(" and OperatorGuid='6f1c2a10-0002-4c3e-9a51-1b2f3c4d5e02'  and Statement=2 and MachineName='STORE-01'"
-                + " and IPAddress='192.0.2.23' and OptDate>'2026-11-01' and OptDate<'2026-11-30'", dialog.sqlFilter);
+                + " and IPAddress='192.0.2.23' and OptDate>'2026-11-01' and OptDate<'2026-12-01'", dialog.sqlFilter);
 
             Assert.Equal(" and (Statement=8 or Statement=9)", Confirm(Open(), d => d.Get<ComboBox>("combxOptState").SelectedItem = "登录"));
             Assert.Equal(" and MachineName='O''Brien-PC'", Confirm(Open(), d => d.Get<ComboBox>("combxHostName").Text = "O'Brien-PC"));
-            Assert.Equal(" and OptDate>to_date('2026-11-01','YYYY-MM-DD') and OptDate<to_date('2026-11-30','YYYY-MM-DD')",
+            Assert.Equal(" and OptDate>to_date('2026-11-01','YYYY-MM-DD') and OptDate<to_date('2026-12-01','YYYY-MM-DD')",
                 Confirm(Open("oracle"), ChooseNovember));
             Assert.Equal("", Confirm(Open(), d => { }));
         }
@@ -135,13 +135,21 @@ namespace ERP.Win.OptComputerLog.Tests
         }
 
         [Fact]
-        public void ServerErrorsAreShownAndListsStayEmpty()
+        public void ServerErrorsAreShownListsStayEmptyAndOkStaysOpen()
         {
             Dialog dialog = Open(facadeURL: "missing.xml");
             Assert.Empty(dialog.DropDown("combxUsers"));
             Assert.Empty(dialog.DropDown("combxHostName"));
             Assert.Empty(dialog.DropDown("combxIpAddr"));
-            Confirm(dialog, d => d.Get<ComboBox>("combxUsers").Text = "张三");
+            DialogResult afterOk = DialogResult.OK;
+            ShowDialog(dialog, () =>
+            {
+                dialog.Get<ComboBox>("combxUsers").Text = "张三";
+                dialog.Press("btnConfirm");
+                afterOk = dialog.DialogResult;
+                dialog.Press("btnCancel");
+            });
+            Assert.Equal(DialogResult.None, afterOk);
             Assert.Equal(4, dialog.Messages.Count);
             Assert.All(dialog.Messages, m => Assert.Contains("missing.xml", m));
         }
