@@ -42,8 +42,7 @@ namespace ERP.Win.OptComputerLog
         private void combxIpAddr_DropDown(object sender, EventArgs e)
         {
             accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-            string filterString = "IPAddress";
-            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", filterString);
+            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", "IPAddress");
             if (accesser.HasError || m == null)
             {
                 if (accesser.Error != null)
@@ -71,8 +70,7 @@ namespace ERP.Win.OptComputerLog
         private void combxHostName_DropDown(object sender, EventArgs e)
         {
             accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-            string filterString = "MachineName";
-            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", filterString);
+            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", "MachineName");
             if (accesser.HasError || m == null)
             {
                 if (accesser.Error != null)
@@ -145,8 +143,7 @@ namespace ERP.Win.OptComputerLog
             if (combxUsers.Text!="全部用户")//如果不是全部用户 根据用户guid过滤
             {
                 accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-                string userName = combxUsers.Text;
-                object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetUserGuid", userName);
+                object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetUserGuid", combxUsers.Text);
                 if (accesser.HasError || m == null)
                 {
                     if (accesser.Error != null)
@@ -191,7 +188,7 @@ namespace ERP.Win.OptComputerLog
                 }
                 if (OperationState == 8)//如果是登录等信息，根据statement==8||9过滤
                 {
-                    sqlFilter += string.Format(" and (Statement=8 or Statement=9)");
+                    sqlFilter += " and (Statement=8 or Statement=9)";
                 }
                 else
                 {
