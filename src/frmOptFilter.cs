@@ -42,8 +42,8 @@ namespace ERP.Win.OptComputerLog
         private void combxIpAddr_DropDown(object sender, EventArgs e)
         {
             accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", "IPAddress");
-            if (accesser.HasError || m == null)
+            object result = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", "IPAddress");
+            if (accesser.HasError || result == null)
             {
                 if (accesser.Error != null)
                 {
@@ -52,7 +52,7 @@ namespace ERP.Win.OptComputerLog
             }
             else
             {
-                dsFilterMember = m as DataSet;
+                dsFilterMember = result as DataSet;
                 if(combxIpAddr.Items.Count==0)
                 {
                     combxIpAddr.Items.Add("所有IP地址");
@@ -70,8 +70,8 @@ namespace ERP.Win.OptComputerLog
         private void combxHostName_DropDown(object sender, EventArgs e)
         {
             accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", "MachineName");
-            if (accesser.HasError || m == null)
+            object result = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetFilterData", "MachineName");
+            if (accesser.HasError || result == null)
             {
                 if (accesser.Error != null)
                 {
@@ -80,7 +80,7 @@ namespace ERP.Win.OptComputerLog
             }
             else
             {
-                dsFilterMember = m as DataSet;
+                dsFilterMember = result as DataSet;
                 if (combxHostName.Items.Count == 0)
                 {
                     combxHostName.Items.Add("所有主机");
@@ -98,8 +98,8 @@ namespace ERP.Win.OptComputerLog
         private void combxUsers_DropDown(object sender, EventArgs e)
         {
             accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-            object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetAllUser", "");
-            if (accesser.HasError || m == null)
+            object result = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetAllUser", "");
+            if (accesser.HasError || result == null)
             {
                 if (accesser.Error != null)
                 {
@@ -108,7 +108,7 @@ namespace ERP.Win.OptComputerLog
             }
             else
             {
-                dsFilterMember = m as DataSet;
+                dsFilterMember = result as DataSet;
                 if (combxUsers.Items.Count == 0)
                 {
                     combxUsers.Items.Add("全部用户");
@@ -143,8 +143,8 @@ namespace ERP.Win.OptComputerLog
             if (combxUsers.Text!="全部用户")//如果不是全部用户 根据用户guid过滤
             {
                 accesser = new NetAccesser(this.FacadeURL, base.LinkType);
-                object m = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetUserGuid", combxUsers.Text);
-                if (accesser.HasError || m == null)
+                object result = accesser.DoPostBack("OptComputerLog", PublicString.UserGuid, "GetUserGuid", combxUsers.Text);
+                if (accesser.HasError || result == null)
                 {
                     if (accesser.Error != null)
                     {
@@ -154,7 +154,7 @@ namespace ERP.Win.OptComputerLog
                 }
                 else
                 {
-                    string userGuid = m.ToString();
+                    string userGuid = result.ToString();
                     sqlFilter = " and OperatorGuid='"+userGuid.Replace("'", "''")+"' ";
                 }
                 
